@@ -549,6 +549,7 @@ namespace WindowsFormsApplication16
                 rKey.SetValue("sublat1", SubLat1);
                 rKey.SetValue("sublon1", SubLon1);
                 rKey.SetValue("subzoom1", SubZoom1);
+                rKey.SetValue("submax1", SubMax1);
 
                 rKey.SetValue("subposx2", SubPosX2);
                 rKey.SetValue("subposy2", SubPosY2);
@@ -558,6 +559,7 @@ namespace WindowsFormsApplication16
                 rKey.SetValue("sublat2", SubLat2);
                 rKey.SetValue("sublon2", SubLon2);
                 rKey.SetValue("subzoom2", SubZoom2);
+                rKey.SetValue("submax2", SubMax2);
 
                 rKey.SetValue("subposx3", SubPosX3);
                 rKey.SetValue("subposy3", SubPosY3);
@@ -567,12 +569,14 @@ namespace WindowsFormsApplication16
                 rKey.SetValue("sublat3", SubLat3);
                 rKey.SetValue("sublon3", SubLon3);
                 rKey.SetValue("subzoom3", SubZoom3);
+                rKey.SetValue("submax3", SubMax3);
 
                 rKey.SetValue("Msgposx", MsgPosX);
                 rKey.SetValue("Msgposy", MsgPosY);
                 rKey.SetValue("Msgwidth", MsgWidth);
                 rKey.SetValue("Msgheight", MsgHeight);
                 rKey.SetValue("Msgshow", MsgShow);
+                rKey.SetValue("Msgmax", MsgMax);
 
             }
             RxCom1.ComPortClose();
@@ -933,7 +937,7 @@ namespace WindowsFormsApplication16
                         {
                             temp = temp + "Type of ship : " + shiptype[buff] + "<BR>";
                         }
-                        temp = temp + "Callsign : " + WebUtility.HtmlEncode(PosDataRmks[i].Substring(9, 6)) + "<BR>";
+                        temp = temp + "Callsign : " + WebUtility.HtmlEncode(PosDataRmks[i].Substring(9, 7)) + "<BR>";
 
                         buff = int.Parse(PosDataRmks[i].Substring(17, 4));
                         if (buff == 0)

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace QuareVik
+{
+    public class Form9 : Form
+    {
+    }
+}
