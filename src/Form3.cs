@@ -32,7 +32,7 @@ namespace QuareVik
             {
                 f.CommBuad = 9600;
             }
-            comboBox2.SelectedItem = f.CommBuad.ToString();
+            comboBox2.SelectedItem = Convert.ToString(f.CommBuad);
             comboBox3.SelectedIndex = f.CommParity;
         }
 

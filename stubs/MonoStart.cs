@@ -20,6 +20,7 @@ static class MonoStart
         AppDomain viewer = AppDomain.CreateDomain(args[0], null, setup);
         viewer.DoCallBack(Start);
         viewer.ExecuteAssembly(args[0]);
+        AppDomain.Unload(viewer);
     }
 
     static void Start()
