@@ -14,6 +14,8 @@ static class MonoStart
     [STAThread]
     static void Main(string[] args)
     {
+        // The program runs in a domain of its own: with its .config (binding redirects), as the
+        // entry assembly, and with its settings written when the domain is unloaded.
         AppDomainSetup setup = new AppDomainSetup();
         setup.ApplicationBase = Environment.CurrentDirectory;
         setup.ConfigurationFile = args[0] + ".config";
