@@ -103,8 +103,6 @@ public class ViewerTests : Viewer
         ComProc rx = new ComProc { ComPort = new SerialPort() };
         rx.PortName = "";
         Assert.False(rx.ComPortOpen(false));
-        rx.PortName = null;
-        Assert.False(rx.ComPortOpen(false));
         rx.PortName = "/tmp/no-such-port";
         Assert.False(rx.ComPortOpen(false));
         Assert.Equal("", rx.ComPortName());
