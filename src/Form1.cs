@@ -273,6 +273,7 @@ namespace WindowsFormsApplication16
                 if (SubLon2 == "NaN") { SubLon2 = "0.0"; }
                 if (SubLat3 == "NaN") { SubLat3 = "0.0"; }
                 if (SubLon3 == "NaN") { SubLon3 = "0.0"; }
+                rKey.Close();
 
             }
             else
@@ -577,6 +578,7 @@ namespace WindowsFormsApplication16
                 rKey.SetValue("Msgheight", MsgHeight);
                 rKey.SetValue("Msgshow", MsgShow);
                 rKey.SetValue("Msgmax", MsgMax);
+                rKey.Close();
 
             }
             RxCom1.ComPortClose();
@@ -856,124 +858,131 @@ namespace WindowsFormsApplication16
             //
             for (int i = 0; i < PosDataNum; i++)
             {
-                if (PosDataRmks[i].Length > 0)
+                try
                 {
-                    if (PosDataRmks[i].Substring(0, 5) == "#APR/")
+                    if (PosDataRmks[i].Length > 0)
                     {
-                        string[] navistatus = { "under way using engine", "at anchor", "not under command", "restricted maneuverability", "constrained by her draught", "moored", "aground", "engaged in fishing", "under way sailing", "reserved", "reserved", "power-driven vessel towing astern", "power-driven vessel pushing ahead or towing alongside", "reserved", "AIS-SART (active), MOB-AIS, EPIRB-AIS", "default"};
-                        string temp;
-                        temp = "";
-                        int buff = int.Parse(PosDataRmks[i].Substring(5, 2));
-                        if (buff < 16)
+                        if (PosDataRmks[i].Substring(0, 5) == "#APR/")
                         {
-                            temp = temp + "Navigational status : " + navistatus[buff]+"<BR>";
+                            string[] navistatus = { "under way using engine", "at anchor", "not under command", "restricted maneuverability", "constrained by her draught", "moored", "aground", "engaged in fishing", "under way sailing", "reserved", "reserved", "power-driven vessel towing astern", "power-driven vessel pushing ahead or towing alongside", "reserved", "AIS-SART (active), MOB-AIS, EPIRB-AIS", "default"};
+                            string temp;
+                            temp = "";
+                            int buff = int.Parse(PosDataRmks[i].Substring(5, 2));
+                            if (buff < 16)
+                            {
+                                temp = temp + "Navigational status : " + navistatus[buff]+"<BR>";
+                            }
+                            double buff2 = double.Parse(PosDataRmks[i].Substring(8, 3)) + double.Parse(PosDataRmks[i].Substring(11, 1)) * 0.1;
+                            if (buff2 == 102.3)
+                            {
+                                temp = temp + "Speed over ground : not available<BR>";
+                            }
+                            else if (buff2 == 102.2)
+                            {
+                                temp = temp + "Speed over ground : 102.2 knots or higher<BR>";
+                            }
+                            else
+                            {
+                                temp = temp + "Speed over ground : " + buff2.ToString("0.0") + " knots<BR>";
+                            }
+                            buff2 = double.Parse(PosDataRmks[i].Substring(13, 3)) + double.Parse(PosDataRmks[i].Substring(16, 1)) * 0.1;
+                            if (buff2 >= 360)
+                            {
+                                temp = temp + "Course over ground : not available<BR>";
+                            }
+                            else
+                            {
+                                temp = temp + "Course over ground : " + buff2.ToString("0.0") + " degrees<BR>";
+                            }
+                            buff = int.Parse(PosDataRmks[i].Substring(18, 3));
+                            if (buff >= 360)
+                            {
+                                temp = temp+ "True heading : not available<BR>";
+                            }
+                            else
+                            {
+                                temp = temp + "True heading : " + buff.ToString() + " degrees<BR>";
+                            }
+                            buff = int.Parse(PosDataRmks[i].Substring(22, 1));
+                            if (buff == 0)
+                            {
+                                temp = temp + "Position accuracy : low (>10 m)";
+                            }
+                            else
+                            {
+                                temp = temp + "Position accuracy : high (<= 10 m)";
+                            }
+                            PosDataRmks[i] = temp;
                         }
-                        double buff2 = double.Parse(PosDataRmks[i].Substring(8, 3)) + double.Parse(PosDataRmks[i].Substring(11, 1)) * 0.1;
-                        if (buff2 == 102.3)
+                        else if (PosDataRmks[i].Substring(0, 5) == "#ASD/")
                         {
-                            temp = temp + "Speed over ground : not available<BR>";
+                            string[] shiptype = { "not available","Reserved(1)","Reserved(2)","Reserved(3)","Reserved(4)","Reserved(5)","Reserved(6)","Reserved(7)","Reserved(8)","Reserved(9)",
+                                                  "Reserved(10)","Reserved(11)","Reserved(12)","Reserved(13)","Reserved(14)","Reserved(15)","Reserved(16)","Reserved(17)","Reserved(18)","Reserved(19)",
+                                                  "Wing in ground","Wing in ground (Category X)","Wing in ground (Category Y)","Wing in ground (Category Z)","Wing in ground (Category OS)","Wing in ground",
+                                                  "Wing in ground","Wing in ground","Wing in ground","Wing in ground","Fishing","Towing","Towing","Dredging or underwater ops","Diving ops",
+                                                  "Military ops","Sailing","Pleasure craft","Reserved(38)","Reserved(39)","High speed craft","High speed craft (Category X)","High speed craft (Category Y)",
+                                                  "High speed craft (Category Z)","High speed craft (Category OS)","High speed craft (Reserved)","High speed craft (Reserved)","High speed craft (Reserved)",
+                                                  "High speed craft (Reserved)","High speed craft (No additional information)","Pilot vessel","Search and rescue","Tug","Port tender","Anti-pollution equipment",
+                                                  "Law enforcement","Spare - Local vessel","Spare - Local vessel","Medical transport","Ships and aircraft of States not parties to an armed conflict","Passenger ship","Passenger (Category X)",
+                                                  "Passenger (Category Y)","Passenger (Category Z)","Passenger (Category OS)","Passenger (Reserved)","Passenger (Reserved)","Passenger (Reserved)","Passenger (Reserved)",
+                                                  "Passenger (No additional information)","Cargo ship","Cargo (Category X)","Cargo (Category Y)","Cargo (Category Z)","Cargo (Category OS)","Cargo (Reserved)","Cargo (Reserved)",
+                                                  "Cargo (Reserved)","Cargo (Reserved)","Cargo (No additional information)","Tanker","Tanker (Category X)","Tanker (Category Y)","Tanker (Category Z)","Tanker (Category OS)",
+                                                  "Tanker (Reserved)","Tanker (Reserved)","Tanker (Reserved)","Tanker (Reserved)","Tanker (No additional information)","Other type","Other type (Category X)","Other type (Category Y)",
+                                                  "Other type (Category Z)","Other type (Category OS)","Other type (Reserved)","Other type (Reserved)","Other type (Reserved)","Other type (Reserved)",
+                                                  "Other type (No additional information)"};
+                            string temp;
+                            temp = "";
+                            int buff = int.Parse(PosDataRmks[i].Substring(5, 3));
+                            if (buff >= 100)
+                            {
+                                temp = temp + "Type of ship : reserved<BR>";
+                            }
+                            else
+                            {
+                                temp = temp + "Type of ship : " + shiptype[buff] + "<BR>";
+                            }
+                            temp = temp + "Callsign : " + WebUtility.HtmlEncode(PosDataRmks[i].Substring(9, 7)) + "<BR>";
+
+                            buff = int.Parse(PosDataRmks[i].Substring(17, 4));
+                            if (buff == 0)
+                            {
+                                temp = temp + "Length : not available<BR>";
+                            }
+                            else
+                            {
+                                temp = temp + "Length : " + buff.ToString() + "m<BR>";
+                            }
+
+                            buff = int.Parse(PosDataRmks[i].Substring(22, 3));
+                            if (buff == 0)
+                            {
+                                temp = temp + "Width : not available<BR>";
+                            }
+                            else
+                            {
+                                temp = temp + "Width : " + buff.ToString() + "m<BR>";
+                            }
+
+                            double buff2 = double.Parse(PosDataRmks[i].Substring(26, 2)) + double.Parse(PosDataRmks[i].Substring(28, 1)) * 0.1;
+                            if (buff2 == 0)
+                            {
+                                temp = temp + "Draught : not available<BR>";
+                            }
+                            else
+                            {
+                                temp = temp + "Draught : " + buff2.ToString("0.0") + "m<BR>";
+                            }
+
+                            temp = temp + "Destination : " + WebUtility.HtmlEncode(PosDataRmks[i].Substring(30, 20));
+
+                            PosDataRmks[i] = temp;
+
                         }
-                        else if (buff2 == 102.2)
-                        {
-                            temp = temp + "Speed over ground : 102.2 knots or higher<BR>";
-                        }
-                        else
-                        {
-                            temp = temp + "Speed over ground : " + buff2.ToString("0.0") + " knots<BR>";
-                        }
-                        buff2 = double.Parse(PosDataRmks[i].Substring(13, 3)) + double.Parse(PosDataRmks[i].Substring(16, 1)) * 0.1;
-                        if (buff2 >= 360)
-                        {
-                            temp = temp + "Course over ground : not available<BR>";
-                        }
-                        else
-                        {
-                            temp = temp + "Course over ground : " + buff2.ToString("0.0") + " degrees<BR>";
-                        }
-                        buff = int.Parse(PosDataRmks[i].Substring(18, 3));
-                        if (buff >= 360)
-                        {
-                            temp = temp+ "True heading : not available<BR>";
-                        }
-                        else
-                        {
-                            temp = temp + "True heading : " + buff.ToString() + " degrees<BR>";
-                        }
-                        buff = int.Parse(PosDataRmks[i].Substring(22, 1));
-                        if (buff == 0)
-                        {
-                            temp = temp + "Position accuracy : low (>10 m)";
-                        }
-                        else
-                        {
-                            temp = temp + "Position accuracy : high (<= 10 m)";
-                        }
-                        PosDataRmks[i] = temp;
                     }
-                    else if (PosDataRmks[i].Substring(0, 5) == "#ASD/")
-                    {
-                        string[] shiptype = { "not available","Reserved(1)","Reserved(2)","Reserved(3)","Reserved(4)","Reserved(5)","Reserved(6)","Reserved(7)","Reserved(8)","Reserved(9)",
-                                              "Reserved(10)","Reserved(11)","Reserved(12)","Reserved(13)","Reserved(14)","Reserved(15)","Reserved(16)","Reserved(17)","Reserved(18)","Reserved(19)",
-                                              "Wing in ground","Wing in ground (Category X)","Wing in ground (Category Y)","Wing in ground (Category Z)","Wing in ground (Category OS)","Wing in ground",
-                                              "Wing in ground","Wing in ground","Wing in ground","Wing in ground","Fishing","Towing","Towing","Dredging or underwater ops","Diving ops",
-                                              "Military ops","Sailing","Pleasure craft","Reserved(38)","Reserved(39)","High speed craft","High speed craft (Category X)","High speed craft (Category Y)",
-                                              "High speed craft (Category Z)","High speed craft (Category OS)","High speed craft (Reserved)","High speed craft (Reserved)","High speed craft (Reserved)",
-                                              "High speed craft (Reserved)","High speed craft (No additional information)","Pilot vessel","Search and rescue","Tug","Port tender","Anti-pollution equipment",
-                                              "Law enforcement","Spare - Local vessel","Spare - Local vessel","Medical transport","Ships and aircraft of States not parties to an armed conflict","Passenger ship","Passenger (Category X)",
-                                              "Passenger (Category Y)","Passenger (Category Z)","Passenger (Category OS)","Passenger (Reserved)","Passenger (Reserved)","Passenger (Reserved)","Passenger (Reserved)",
-                                              "Passenger (No additional information)","Cargo ship","Cargo (Category X)","Cargo (Category Y)","Cargo (Category Z)","Cargo (Category OS)","Cargo (Reserved)","Cargo (Reserved)",
-                                              "Cargo (Reserved)","Cargo (Reserved)","Cargo (No additional information)","Tanker","Tanker (Category X)","Tanker (Category Y)","Tanker (Category Z)","Tanker (Category OS)",
-                                              "Tanker (Reserved)","Tanker (Reserved)","Tanker (Reserved)","Tanker (Reserved)","Tanker (No additional information)","Other type","Other type (Category X)","Other type (Category Y)",
-                                              "Other type (Category Z)","Other type (Category OS)","Other type (Reserved)","Other type (Reserved)","Other type (Reserved)","Other type (Reserved)",
-                                              "Other type (No additional information)"};
-                        string temp;
-                        temp = "";
-                        int buff = int.Parse(PosDataRmks[i].Substring(5, 3));
-                        if (buff >= 100)
-                        {
-                            temp = temp + "Type of ship : reserved<BR>";
-                        }
-                        else
-                        {
-                            temp = temp + "Type of ship : " + shiptype[buff] + "<BR>";
-                        }
-                        temp = temp + "Callsign : " + WebUtility.HtmlEncode(PosDataRmks[i].Substring(9, 7)) + "<BR>";
-
-                        buff = int.Parse(PosDataRmks[i].Substring(17, 4));
-                        if (buff == 0)
-                        {
-                            temp = temp + "Length : not available<BR>";
-                        }
-                        else
-                        {
-                            temp = temp + "Length : " + buff.ToString() + "m<BR>";
-                        }
-
-                        buff = int.Parse(PosDataRmks[i].Substring(22, 3));
-                        if (buff == 0)
-                        {
-                            temp = temp + "Width : not available<BR>";
-                        }
-                        else
-                        {
-                            temp = temp + "Width : " + buff.ToString() + "m<BR>";
-                        }
-
-                        double buff2 = double.Parse(PosDataRmks[i].Substring(26, 2)) + double.Parse(PosDataRmks[i].Substring(28, 1)) * 0.1;
-                        if (buff2 == 0)
-                        {
-                            temp = temp + "Draught : not available<BR>";
-                        }
-                        else
-                        {
-                            temp = temp + "Draught : " + buff2.ToString("0.0") + "m<BR>";
-                        }
-
-                        temp = temp + "Destination : " + WebUtility.HtmlEncode(PosDataRmks[i].Substring(30, 20));
-
-                        PosDataRmks[i] = temp;
-
-                    }
+                }
+                catch (Exception)
+                {
+                    // a remark that does not decode is shown as it came
                 }
                 string buffname = "";
                 string buffremks = "";
@@ -1018,7 +1027,7 @@ namespace WindowsFormsApplication16
             for (int i = 0; i < IdNum; i++)
             {
                 TimeSpan t = time - ListTime[i];
-                if (t.Minutes >= 5)
+                if (t.TotalMinutes >= 5)
                 {
                     if (ListLost[i] == 0)
                     {
@@ -1035,7 +1044,7 @@ namespace WindowsFormsApplication16
                     else if (ListLost[i] == 1)
                     {
                         t = time - ListTime[i];
-                        if (t.Minutes >= 10)
+                        if (t.TotalMinutes >= 10)
                         {
                             // 削除
 							webBrowser1.Document.InvokeScript("deleteMarker", new String[] { ListId[i] });

@@ -56,6 +56,10 @@ public class ViewerTests : Viewer
         Assert.Contains("addMarker(\"431000001\",\"139.70\",\"35.60\",\"45\",\"A\",\"Navigational status : under way using engine<BR>Speed over ground : 12.3 knots<BR>Course over ground : 45.6 degrees<BR>True heading : 45 degrees<BR>Position accuracy : high (<= 10 m)\")", Out.ToString());
         Assert.Equal(1, Form1.IdNum);
         Assert.Equal("431000001", Form1.ListId[0]);
+
+        Send("addMarker,5,139.8,35.7,0,A,#AP\r\naddMarker,6,139.9,35.8,0,A,#APR/xx/0123\r\n");
+        Assert.Contains("addMarker(\"5\",\"139.8\",\"35.7\",\"0\",\"A\",\"#AP\")", Out.ToString());
+        Assert.Contains("addMarker(\"6\",\"139.9\",\"35.8\",\"0\",\"A\",\"#APR/xx/0123\")", Out.ToString());
     }
 
     [Fact] // job 4
