@@ -13,7 +13,7 @@ public class ViewerTests : Viewer
     const string Position = "addMarker,431000001,139.70,35.60,45,A,#APR/00/0123/0456/045/1\r\n";
     const string ShipData = "changeMarker,431000001,SAMPLE MARU,#ASD/070/JA1234X/0120/020/055/TOKYO BAY / YOKOHAMA\r\n";
 
-    [Fact] // job 1
+    [Fact]
     public void MainWindowOpensOnTheSavedCentre()
     {
         RegistryKey key = Registry.CurrentUser.CreateSubKey(Settings);
@@ -25,7 +25,7 @@ public class ViewerTests : Viewer
         Assert.Contains("setMap(\"139.1\",\"35.2\",\"9\")", Out.ToString());
     }
 
-    [Fact] // job 11
+    [Fact]
     public void ClosingKeepsPortsPlaceSizeAndMapForTheNextStart()
     {
         Form1 main = Start();
@@ -47,7 +47,7 @@ public class ViewerTests : Viewer
         Assert.Equal(500, next.Size.Height);
     }
 
-    [Fact] // job 3
+    [Fact]
     public void PositionLineGivesAMarkerWithDecodedRemarks()
     {
         Start();
@@ -62,7 +62,7 @@ public class ViewerTests : Viewer
         Assert.Contains("addMarker(\"6\",\"139.9\",\"35.8\",\"0\",\"A\",\"#APR/xx/0123\")", Out.ToString());
     }
 
-    [Fact] // job 4
+    [Fact]
     public void ShipDataNamesTheMarkerAndANewIdGetsItsStoredName()
     {
         Form1 main = Start();
@@ -75,7 +75,7 @@ public class ViewerTests : Viewer
         Assert.Contains("changeMarker(\"431000001\"," + ship, Out.ToString());
     }
 
-    [Fact] // job 7: lines that are no position, ship data or message; full buffers drop lines
+    [Fact] // lines that are no position, ship data or message; full buffers drop lines
     public void OtherLinesAndLinesWithMissingFieldsAreData()
     {
         Form1 main = Start();
@@ -112,7 +112,7 @@ public class ViewerTests : Viewer
         Assert.Equal("", rx.ComPortName());
     }
 
-    [Fact] // job 2
+    [Fact]
     public void PortDialogOpensThePortOrPutsTheButtonBackUp()
     {
         Form1 main = Start();
@@ -139,7 +139,7 @@ public class ViewerTests : Viewer
         };
     }
 
-    [Fact] // job 7
+    [Fact]
     public void CommandWindowShowsReceivedLinesAndSendsTypedOnes()
     {
         Form1 main = Start();
@@ -159,7 +159,7 @@ public class ViewerTests : Viewer
         Assert.Equal("", cmd.textBox1.Text);
     }
 
-    [Fact] // job 8
+    [Fact]
     public void SubMapGetsTheMarkersAndPutsItsButtonUpWhenClosed()
     {
         Form1 main = Start();
@@ -177,7 +177,7 @@ public class ViewerTests : Viewer
         Assert.Equal(0, main.SubShow1);
     }
 
-    [Fact] // job 5
+    [Fact]
     public void QuietMarkersAreLostAfterFiveMinutesAndDeletedAfterTen()
     {
         Start();
@@ -196,7 +196,7 @@ public class ViewerTests : Viewer
         Assert.Equal(0, Form1.IdNum);
     }
 
-    [Fact] // job 9
+    [Fact]
     public void RefreshReloadsEveryOpenMapAndEmptiesTheLists()
     {
         Form1 main = Start();
@@ -209,7 +209,7 @@ public class ViewerTests : Viewer
         Assert.Equal(0, Form1.IdNum);
     }
 
-    [Fact] // job 6
+    [Fact]
     public void MessageWindowListsMessagesInOrderAndKeepsTheNewest()
     {
         Form1 main = Start();
@@ -231,7 +231,7 @@ public class ViewerTests : Viewer
         Assert.Equal("m" + (Form1.MaxMsgBuff - 1), list.Items[Form1.MaxMsgBuff - 1]);
     }
 
-    [Fact] // job 10
+    [Fact]
     public void VersionDialogShowsTitleAndVersion()
     {
         Form1 main = Start();
