@@ -1309,7 +1309,7 @@ namespace WindowsFormsApplication16
 
         void IdListRenew(string ID, string Lon, string Lat, string Hdg, string Type, string Rmks)
         {
-            int flagtemper = 0;
+            int listfull = 0;
             int listbuff;
             listbuff = IdListCheck(ID);
             if (listbuff == -1)
@@ -1321,10 +1321,10 @@ namespace WindowsFormsApplication16
                 }
                 else
                 {
-                    flagtemper = 1;
+                    listfull = 1;
                 }
             }
-            if (flagtemper == 0)
+            if (listfull == 0)
             {
                 ListId[listbuff] = ID;
                 ListLon[listbuff] = Lon;
